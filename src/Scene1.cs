@@ -37,7 +37,7 @@ public class Scene1 : MonoBehaviour {
 			yield return new WaitForSeconds (1.1f);
 			GameObject.Find ("girl").GetComponent<Animator> ().enabled = false;
 	GameObject.Find("walking").GetComponent<AudioSource>().Stop();
-			GameManager.Instance.dress_count= Random.Range(0,1);
+			GameManager.Instance.dress_count= Random.Range(0,2);
 		// Int Range excludes the max, so y and w are 0 to 3 and z is 0 to 8. scarf and cap need at
 		// least 4 entries and badge needs 9.
 		y =Random.Range(0,4);
