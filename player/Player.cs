@@ -93,7 +93,7 @@ public class Player
 	/// <summary>Mouse events reach only an active object whose collider, if it has one, is on.</summary>
 	static void Mouse (GameObject target, string message)
 	{
-		if (target != null && target.activeSelf && !(target.TryGetComponent (out BoxCollider collider) && !collider.enabled))
+		if (target != null && target.activeSelf && target.GetComponents<BoxCollider> ().All (collider => collider.enabled))
 			target.SendMessage (message);
 	}
 

@@ -71,12 +71,6 @@ namespace UnityEngine
 		/// <summary>Returns the attached component of that type, or adds one.</summary>
 		public Component GetComponent (Type type) => components.Find (type.IsInstanceOfType) ?? AddComponent (type);
 
-		public bool TryGetComponent<T> (out T component) where T : Component
-		{
-			component = components.OfType<T> ().FirstOrDefault ();
-			return component != null;
-		}
-
 		public T[] GetComponents<T> () where T : Component => components.OfType<T> ().ToArray ();
 
 		public T AddComponent<T> () where T : Component => (T)AddComponent (typeof (T));

@@ -86,10 +86,11 @@ public class Jobs
 		Assert.Contains ("girl: active, position (-0.10, 0.00, 0.00)", outfit);
 		Assert.Contains ("next: active, position (0.00, 2.28, 0.00)", outfit);
 		Assert.Contains ("coatload: active, position (0.00, 0.00, 0.00) scale (1.00, 1.00, 1.00) rotation (0.00, 0.00, 0.00), SpriteRenderer coat" + (GameManager.Instance.dress_count + 1) + " shown", outfit);
-		var kept = new[] { "coatload", "scarfload", "badgeload", "capload", "skirtload" }.Select (GameObject.Find).ToArray ();
+		var names = new[] { "coatload", "scarfload", "badgeload", "capload", "skirtload" };
+		var kept = names.Select (GameObject.Find).ToArray ();
 		Assert.Contains ("scene LoadingScene", play.Do ("click Scene1 play", "wait 0.02"));
 		Assert.Equal (2, LoadingScene.SceneNumber);
-		Assert.Equal (kept, new[] { "coatload", "scarfload", "badgeload", "capload", "skirtload" }.Select (GameObject.Find));
+		Assert.Equal (kept, names.Select (GameObject.Find));
 	}
 
 	[Fact]
