@@ -148,6 +148,8 @@ public class Player
 			foreach (var group in new[] { "cap", "scarf", "pocket", "dpocket", "badge" })
 				foreach (var item in Hidden (group, group == "badge" ? 10 : 5, group))
 					Attach (item, script);
+			for (int i = 1; i <= 5; i++)
+				GameObject.Find ("GameObject" + i).transform.parent = GameObject.Find ("body").transform;
 			break;
 		}
 	}

@@ -39,7 +39,7 @@ namespace UnityEngine
 	{
 		public virtual string name { get; set; }
 
-		/// <summary>Takes effect at the end of the frame, as in Unity.</summary>
+		/// <summary>Takes effect at the end of the frame, as in Unity, and takes the children too.</summary>
 		public static void Destroy (Object obj) => Host.doomed.Add (obj);
 
 		public static void DontDestroyOnLoad (Object target) => ((GameObject)target).kept = true;
@@ -50,6 +50,7 @@ namespace UnityEngine
 		internal static List<GameObject> live = new List<GameObject> ();
 		internal List<Component> components = new List<Component> ();
 		internal bool kept;
+		internal GameObject root => transform.parent == null ? this : transform.parent.gameObject.root;
 		public string tag = "Untagged";
 		public bool activeSelf { get; private set; } = true;
 		public Transform transform { get; }
@@ -310,10 +311,10 @@ namespace UnityEngine
 			}
 		}
 
-		/// <summary>Destroys every object not kept by DontDestroyOnLoad, then sets up the scene.</summary>
+		/// <summary>Destroys every object whose root is not kept by DontDestroyOnLoad, then sets up the scene.</summary>
 		static void Load (string scene)
 		{
-			foreach (var gameObject in GameObject.live.Where (g => !g.kept).ToList ())
+			foreach (var gameObject in GameObject.live.Where (g => !g.root.kept).ToList ())
 				Remove (gameObject);
 			setUp (scene);
 		}
@@ -323,6 +324,8 @@ namespace UnityEngine
 			if (obj is GameObject gameObject) {
 				GameObject.live.Remove (gameObject);
 				gameObject.components.Clear ();
+				foreach (var child in GameObject.live.Where (g => g.transform.parent == gameObject.transform).ToList ())
+					Remove (child);
 			} else if (obj is Component component)
 				component.gameObject.components.Remove (component);
 		}
@@ -384,7 +387,7 @@ namespace UnityEngine.SceneManagement
 {
 	public static class SceneManager
 	{
-		/// <summary>Takes effect at the end of the frame, as in Unity.</summary>
+		/// <summary>Takes effect at the end of the frame, as in Unity, and takes the children too.</summary>
 		public static void LoadScene (string sceneName) => Host.pendingScene = sceneName;
 	}
 }

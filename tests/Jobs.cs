@@ -224,6 +224,9 @@ public class Jobs
 		Assert.Equal (10, LoadingScene.SceneNumber);
 		Assert.Same (body, GameObject.Find ("body"));
 		Assert.NotSame (coatload, GameObject.Find ("coatload"));
+		Assert.Contains ("GameObject1: active, position (2.58, -1.33, 0.00) scale (1.00, 1.00, 1.00) rotation (0.00, 0.00, 0.00), SpriteRenderer cap2 shown",
+			play.Do ("wait 5.2", "show GameObject1"));
+		Assert.DoesNotContain ("cap2", play.Do ("click Scene10 play", "wait 0.02", "show GameObject1"));
 	}
 
 	[Fact]
