@@ -387,7 +387,7 @@ namespace UnityEngine.SceneManagement
 {
 	public static class SceneManager
 	{
-		/// <summary>Takes effect at the end of the frame, as in Unity, and takes the children too.</summary>
+		/// <summary>Takes effect at the end of the frame, as in Unity.</summary>
 		public static void LoadScene (string sceneName) => Host.pendingScene = sceneName;
 	}
 }
