@@ -165,9 +165,8 @@ public class Scene2 : MonoBehaviour {
 		GameObject.Find ("magic1").GetComponent<ParticleSystem> ().Play();
 		GameObject.Find ("magic2").GetComponent<ParticleSystem> ().Play();
 		GameObject.Find ("particles").GetComponent<AudioSource> ().Play();
-		// Both blink loops restart themselves and are never stopped here, so scissor and scissor1
-		// keep toggling every 0.2 s until the scene unloads. That is why scissor is forced
-		// inactive at the end of the cut.
+		// Both blink loops restart themselves and toggle scissor and scissor1 every 0.2 s until
+		// they are stopped by name at the end of the cut.
 		StartCoroutine ("scissorfun");
 		StartCoroutine ("scissorfun1");
 		GameObject.Find ("scissor").GetComponent<SpriteRenderer> ().enabled = false;
@@ -191,9 +190,11 @@ public class Scene2 : MonoBehaviour {
 		GameObject.Find ("scissoranim").GetComponent<Animator> ().enabled = false;
 		GameObject.Find ("scissors").GetComponent<AudioSource> ().Stop();
 		GameObject.Find ("scissorpart").GetComponent<ParticleSystem> ().Stop ();
-		// scissorfun keeps running after this, so scissor can still flash back on for 0.2 s at a
-		// time. Setting it inactive here does not hold it off.
+		// Both blink loops end here, so scissor and scissor1 stay hidden.
+		StopCoroutine ("scissorfun");
+		StopCoroutine ("scissorfun1");
 		scissor.SetActive (false);
+		scissor1.SetActive (false);
 		yield return new WaitForSeconds(0.5f);
 		iTween.MoveTo(GameObject.Find("scissoranim"),iTween.Hash("x",-5.6f,"time",1f,"islocal",true,"easetype",iTween.EaseType.linear));
 		iTween.MoveTo(GameObject.Find("next"),iTween.Hash("y",2.26f,"time",1f,"islocal",true,"easetype",iTween.EaseType.linear));

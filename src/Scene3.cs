@@ -198,8 +198,11 @@ void Start () {
         GameObject.Find("scissoranim").GetComponent<Animator>().enabled = false;
         GameObject.Find("scissors").GetComponent<AudioSource>().Stop();
         GameObject.Find("scissorpart").GetComponent<ParticleSystem>().Stop();
-        // scissorfun is still running, so this scissor can show again on its next tick.
+        // Both blink loops end here, so scissor and scissor1 stay hidden.
+        StopCoroutine("scissorfun");
+        StopCoroutine("scissorfun1");
         scissor.SetActive(false);
+        scissor1.SetActive(false);
         yield return new WaitForSeconds(0.5f);
         iTween.MoveTo(GameObject.Find("scissoranim"), iTween.Hash("x", -5.6f, "time", 1.0f, "islocal", true, "easetype", iTween.EaseType.linear));
         iTween.MoveTo(GameObject.Find("next"), iTween.Hash("y", 2.26f, "time", 1.0f, "islocal", true, "easetype", iTween.EaseType.linear));
@@ -212,8 +215,7 @@ void Start () {
         scissor.SetActive(false);
         // Restarts itself by name, so the blink never ends on its own; it lasts until
         // StopCoroutine("scissorfun") or StopAllCoroutines runs, or this object is disabled or
-        // destroyed. Because of that, scissor.SetActive(false) in onscissor can be switched back
-        // on by the next tick of this loop.
+        // destroyed. onscissor stops it by name once the cut is done.
         StartCoroutine("scissorfun");
     }
     IEnumerator scissorfun1()

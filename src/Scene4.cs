@@ -173,8 +173,8 @@ public class Scene4 : MonoBehaviour
 
 	private IEnumerator onscissor()
 	{
-		// Both blink loops start before the button is disabled and are never stopped by name here,
-		// so they keep running after the cut ends.
+		// Both blink loops start before the button is disabled and are stopped by name when the
+		// cut ends.
 		StartCoroutine("scissorfun");
 		StartCoroutine("scissorfun1");
 		GameObject.Find("scissor").GetComponent<SpriteRenderer>().enabled = false;
@@ -201,15 +201,19 @@ public class Scene4 : MonoBehaviour
 		GameObject.Find("scissoranim").GetComponent<Animator>().enabled = false;
 		GameObject.Find("scissors").GetComponent<AudioSource>().Stop();
 		GameObject.Find("scissorpart").GetComponent<ParticleSystem>().Stop();
-		// Turns the scissor object off once the cut is done.
+		// Ends both blink loops and turns both scissor objects off once the cut is done.
+		StopCoroutine("scissorfun");
+		StopCoroutine("scissorfun1");
 		scissor.SetActive(false);
+		scissor1.SetActive(false);
 		yield return new WaitForSeconds(0.5f);
 		iTween.MoveTo(GameObject.Find("scissoranim"), iTween.Hash("x", -5.6f, "time", 1f, "islocal", true, "easetype", iTween.EaseType.linear));
 		iTween.MoveTo(GameObject.Find("next"), iTween.Hash("y", 2.26f, "time", 1f, "islocal", true, "easetype", iTween.EaseType.linear));
 	}
 
 	/// <summary>
-	/// Shows scissor for 0.2 seconds and hides it for 0.2 in a loop that restarts itself forever.
+	/// Shows scissor for 0.2 seconds and hides it for 0.2 in a loop that restarts itself until
+	/// onscissor stops it.
 	/// </summary>
 	private IEnumerator scissorfun()
 	{

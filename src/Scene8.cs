@@ -22,6 +22,10 @@ public class Scene8 : MonoBehaviour
     // Use this for initialization
     void Start()
     {
+        // The item sprites carry this script only for OnMouseDown; the blink, func and the shake
+        // belong to the scene itself.
+        if (transform.tag == "cap" || transform.tag == "dpocket" || transform.tag == "pocket" || transform.tag == "scarf" || transform.tag == "badge")
+            return;
         // Both coroutines are started by name, so they can only be stopped by passing that same
         // name to StopCoroutine.
         StartCoroutine("func");

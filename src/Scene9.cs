@@ -36,6 +36,11 @@ public class Scene9 : MonoBehaviour {
 
 	}
 	void Start () {
+		// The item sprites carry this script only for OnMouseDown; the blink, func and the shake
+		// belong to the scene itself.
+		if(this.gameObject.transform.tag=="cap"||this.gameObject.transform.tag=="dpocket"||this.gameObject.transform.tag=="pocket"
+			||this.gameObject.transform.tag=="scarf"||this.gameObject.transform.tag=="badge")
+			return;
 		StartCoroutine("func");
 		StartCoroutine("eyefunc1");
 		// The 20 s shake runs on its own; func switches the Animator off after only 3 s while the

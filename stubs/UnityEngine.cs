@@ -142,6 +142,9 @@ namespace UnityEngine
 		public void StartCoroutine (string methodName) => StartCoroutine ((IEnumerator)Host.Call (this, methodName));
 
 		public void StartCoroutine (IEnumerator routine) => Host.Run (this, routine);
+
+		/// <summary>Ends this behaviour's coroutines that run the named method.</summary>
+		public void StopCoroutine (string methodName) => Host.Stop (this, methodName);
 	}
 
 	[AttributeUsage (AttributeTargets.Class, AllowMultiple = true)]
@@ -295,7 +298,9 @@ namespace UnityEngine
 						Call (behaviour, "Update");
 					}
 			foreach (var routine in routines.ToArray ())
-				if (!routine.owner.gameObject.components.Contains (routine.owner))
+				if (!routines.Contains (routine))
+					continue;
+				else if (!routine.owner.gameObject.components.Contains (routine.owner))
 					routines.Remove (routine);
 				else if (routine.resumeAt <= time + 1e-4) {
 					routines.Remove (routine);
@@ -343,6 +348,10 @@ namespace UnityEngine
 			var wait = body.Current as WaitForSeconds;
 			routines.Add (new Routine { owner = owner, body = body, resumeAt = time + (wait == null ? 0 : wait.seconds) });
 		}
+
+		/// <summary>The compiler names a coroutine's class after its method: &lt;name&gt;d__N.</summary>
+		internal static void Stop (MonoBehaviour owner, string methodName) =>
+			routines.RemoveAll (r => r.owner == owner && r.body.GetType ().Name.StartsWith ("<" + methodName + ">"));
 
 		/// <summary>Calls a method of the component by name, private too, if it has one. An
 		/// exception is printed, as Unity's console does, and the game goes on.</summary>
